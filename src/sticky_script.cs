@@ -58,8 +58,21 @@ public class sticky_script : MonoBehaviour
             }
             
         }
-        Destroy(gameObject,0.8f);
+        // After the last kill the grenade is only hidden, since destroying it would drop the
+        // level_complete Invokes that common() scheduled.
+        if (PlayerPrefs.GetInt("ENEMYLEFT") != 0)
+        {
+            Destroy(gameObject,0.8f);
+        }
+        else
+        {
+            Invoke("hide", 0.8f);
+        }
 
+    }
+    void hide()
+    {
+        gameObject.SetActive(false);
     }
     void common()
     {
