@@ -168,15 +168,9 @@ public class JobTests : SceneTest
 	[Fact]
 	public void StickyGrenadeKillsWhatIsNearAndTheLastKillCompletesTheLevel()
 	{
-		GameObject explosion = Place("Explosion", "explosion", 0f, 0f, 0f);
-		explosion.SetActive(false);
-		GameObject grenade = Place("Grenade", "Untagged", 40f, 0f, 60f);
-		grenade.AddComponent<SphereCollider>();
-		grenade.AddComponent<AudioSource>();
-		grenade.AddComponent<sticky_script>().explosionPrefab = explosion.transform;
-		GameObject target = Place("Target", "enemy1", 41f, 0f, 61f);
-		Animator targetAnim = target.AddComponent<Animator>();
-		target.AddComponent<Collider>();
+		GameObject grenade = Grenade();
+		GameObject target = Target("enemy1", 41f);
+		Animator targetAnim = target.GetComponent<Animator>();
 		PlayerPrefs.SetInt("ENEMYLEFT", 1);
 		PlayerPrefs.SetInt("SelectedLevel", 6);
 		PlayerPrefs.SetInt("HighestLevel", 5);

@@ -134,23 +134,6 @@ public class RuleTests : SceneTest
 		Assert.Equal(100f, enemy.deathCount);
 	}
 
-	GameObject Grenade()
-	{
-		GameObject grenade = Place("Grenade", "Untagged", 40f, 0f, 60f);
-		grenade.AddComponent<SphereCollider>();
-		grenade.AddComponent<AudioSource>();
-		grenade.AddComponent<sticky_script>().explosionPrefab = Place("Explosion", "Untagged", 0f, 0f, 0f).transform;
-		return grenade;
-	}
-
-	GameObject Target(string tag, float x)
-	{
-		GameObject o = Place("Target", tag, x, 0f, 60f);
-		o.AddComponent<Animator>();
-		o.AddComponent<Collider>();
-		return o;
-	}
-
 	[Fact]
 	public void TheGrenadeSparesWhatIsOutOfReachOrUntagged()
 	{

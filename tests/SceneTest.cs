@@ -60,6 +60,25 @@ public abstract class SceneTest
 		return script;
 	}
 
+	protected static GameObject Grenade()
+	{
+		GameObject grenade = Place("Grenade", "Untagged", 40f, 0f, 60f);
+		grenade.AddComponent<SphereCollider>();
+		grenade.AddComponent<AudioSource>();
+		GameObject explosion = Place("Explosion", "explosion", 0f, 0f, 0f);
+		explosion.SetActive(false);
+		grenade.AddComponent<sticky_script>().explosionPrefab = explosion.transform;
+		return grenade;
+	}
+
+	protected static GameObject Target(string tag, float x)
+	{
+		GameObject o = Place("Target", tag, x, 0f, 60f);
+		o.AddComponent<Animator>();
+		o.AddComponent<Collider>();
+		return o;
+	}
+
 	protected static void Run(float seconds)
 	{
 		for (int i = 0; i < Math.Round(seconds * 60f); i++)

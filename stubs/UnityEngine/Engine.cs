@@ -71,7 +71,7 @@ namespace UnityEngine
                 Call(b, "Start");
             }
             foreach (MonoBehaviour b in Behaviours())
-                if (b.gameObject.activeSelf && !b.destroyed) Call(b, "Update");
+                if (b.gameObject.activeSelf) Call(b, "Update");
             foreach (var call in invokes.Where(i => i.due <= time).OrderBy(i => i.due).ToList())
                 if (invokes.Remove(call)) Call(call.who, call.method);
             foreach (var d in destroys.Where(d => d.due <= time).ToList())
