@@ -97,7 +97,6 @@ PlayerPrefs.SetInt("ENEMYLEFT", enemies.Count);
 PlayerPrefs.SetInt("Sound", 0);
 Console.WriteLine($"Level {level}: {enemies.Count} enemies, health {enemy.deathCount}");
 
-string[] gunNames = { "gun1", "gun2", "gun3", "gun4" };
 Dictionary<GameObject, string> tags = enemies.ToDictionary(e => e, e => e.tag);
 HashSet<GameObject> shooting = new HashSet<GameObject>(), landed = new HashSet<GameObject>(), dismounted = new HashSet<GameObject>();
 float health = enemy.deathCount;
@@ -124,7 +123,7 @@ for (int frame = 1; frame <= 60 * 300 && Application.loadedLevelName == null; fr
 	if (frame % 15 == 0 && frame <= 60 || frame == 1)
 	{
 		GameObject[] all = { guns.gun1, guns.gun2, guns.gun3, guns.gun4 };
-		Console.WriteLine($"{t} gun shown: {gunNames[Array.FindIndex(all, g => g.activeSelf)]}, shoot button {guns.shootbtn.activeSelf}, grenade button {guns.gre_btn.activeSelf}, sniper zoom {guns.sniper_zoom.activeSelf}");
+		Console.WriteLine($"{t} gun shown: {all.First(g => g.activeSelf).name}, shoot button {guns.shootbtn.activeSelf}, grenade button {guns.gre_btn.activeSelf}, sniper zoom {guns.sniper_zoom.activeSelf}");
 	}
 	if (PlayerPrefs.GetInt("ENEMYLEFT") != left)
 	{
