@@ -128,7 +128,7 @@ for (int frame = 1; frame <= 60 * 300 && Application.loadedLevelName == null; fr
 	if (PlayerPrefs.GetInt("ENEMYLEFT") != left)
 	{
 		left = PlayerPrefs.GetInt("ENEMYLEFT");
-		Console.WriteLine($"{t} kill: {string.Join(", ", enemies.Where(e => e == null).Select(e => ((UnityEngine.Object)e).name))} killed, kills {shoot.killEnemy}, ENEMYLEFT {left}");
+		Console.WriteLine($"{t} kill: {string.Join(", ", enemies.Where(e => e == null).Select(e => e.name))} killed, kills {shoot.killEnemy}, ENEMYLEFT {left}");
 		enemies.RemoveAll(e => e == null);
 	}
 	foreach (GameObject e in enemies)
