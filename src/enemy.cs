@@ -50,7 +50,7 @@ public class enemy : MonoBehaviour {
 		blood.color = c;
 
 		for (int i = 0; i < audioSource.Length; i++) {
-			audioSource [i] = GetComponent<AudioSource>();
+			if (audioSource [i] == null) audioSource [i] = GetComponent<AudioSource>();
 		}
 	}
 

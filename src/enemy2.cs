@@ -51,11 +51,10 @@ public class enemy2 : MonoBehaviour
         shoot.is_pause = false;
         healthBar = GameObject.FindWithTag("healthBar").GetComponent<Scrollbar>();
         transform = GetComponent<Transform>();
-        // Every entry receives the same first AudioSource on this object, so the random choice
-        // later plays one clip either way unless that source changes.
+        // Every empty entry receives the first AudioSource on this object.
         for (int i = 0; i < audioSource.Length; i++)
         {
-            audioSource[i] = GetComponent<AudioSource>();
+            if (audioSource[i] == null) audioSource[i] = GetComponent<AudioSource>();
         }
         blood = GameObject.FindWithTag("fps_blood").GetComponent<Image>();
     }

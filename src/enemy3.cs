@@ -82,7 +82,7 @@ public class enemy3 : MonoBehaviour {
 			point3 = new Vector3 (90.71f, 0, 97.24f);
 		}
 		for(int a=0;a<audioSource.Length;a++) {
-			audioSource[a]=GetComponent<AudioSource>();
+			if (audioSource[a] == null) audioSource[a]=GetComponent<AudioSource>();
 		}
 	}
 	void Update()
@@ -270,6 +270,8 @@ public class enemy3 : MonoBehaviour {
 	/// </summary>
 	public void enemy_fire()
 	{
+		// A dead soldier fires no more: the lock stays set, so no later cycle starts either.
+		if (anim.GetBool ("isDeath")) return;
 		PlayerHealth ();
 		// PlayerHealth runs first so that the hit that empties health sends the player to game
 		// over in the same call.

@@ -217,12 +217,11 @@ public class enemy4 : MonoBehaviour
             }
         }
        
-        // Every slot is filled from GetComponent, so all entries point to the first AudioSource
-        // found on this object.
+        // Every empty slot is filled from GetComponent, the first AudioSource found on this object.
         for (int i = 0; i < audioSource.Length; i++)
         {
 
-            audioSource[i]= GetComponent<AudioSource>();
+            if (audioSource[i] == null) audioSource[i]= GetComponent<AudioSource>();
         }
 	}
 	
@@ -260,10 +259,7 @@ public class enemy4 : MonoBehaviour
                         // along with it while walking.
                         gameObject.transform.parent = null;
                         transform.position = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z + 0.3f);
-                        // Euler here is given raw quaternion components, not angles. The result is
-                        // close to a 90 degree yaw only when the starting rotation is near
-                        // identity.
-                        transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y + 90f, transform.rotation.z);
+                        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, transform.eulerAngles.y + 90f, transform.eulerAngles.z);
                     }
                 }
                 else if (gameObject.name == "soldier11")
@@ -324,8 +320,8 @@ public class enemy4 : MonoBehaviour
                   
                 }
             }
-            // Once isDeath is set, this soldier stops moving, turning and firing. Any Invoke calls
-            // already scheduled still run.
+            // Once isDeath is set, this soldier stops moving, turning and firing. Of the Invoke
+            // calls already scheduled, all but a pending shot still run.
             if (!anim.GetBool("isDeath"))
             {
 
@@ -449,6 +445,8 @@ public class enemy4 : MonoBehaviour
     /// </summary>
     public void enemy_fire()
     {
+        // A shot scheduled before this soldier died is dropped.
+        if (anim.GetBool("isDeath")) return;
         PlayerHealth();
         // Checked again right after damage, so the scene loads on the same frame as the fatal shot
         // instead of waiting for the next Update.
@@ -612,7 +610,7 @@ public class enemy4 : MonoBehaviour
         is_landing = true;
         gameObject.transform.parent = null;
         transform.position = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z - 0.3f);
-        transform.rotation = Quaternion.Euler(transform.rotation.x, 175f, transform.rotation.z);
+        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, 175f, transform.eulerAngles.z);
     }
     void EnableSoldier3Anim()
     {
@@ -620,7 +618,7 @@ public class enemy4 : MonoBehaviour
         is_landing = true;
         gameObject.transform.parent = null;
         transform.position = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z - 0.3f);
-        transform.rotation = Quaternion.Euler(transform.rotation.x, 175f, transform.rotation.z);
+        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, 175f, transform.eulerAngles.z);
     }
     /// <summary>
     /// Lifts 0.5 and shifts 0.3 forward in z so the soldier clears the vehicle before walking to
@@ -632,7 +630,7 @@ public class enemy4 : MonoBehaviour
         is_landing = true;
         gameObject.transform.parent = null;
         transform.position = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z + 0.3f);
-        transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y + 90f, transform.rotation.z);
+        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, transform.eulerAngles.y + 90f, transform.eulerAngles.z);
     }
     void ausio_sound_play()
     {

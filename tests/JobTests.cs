@@ -128,10 +128,14 @@ public class JobTests : SceneTest
 		Run(1f / 60f);
 		Assert.Equal(0f, soldier.transform.eulerAngles.x, 3);
 		Assert.Equal(40f, soldier.transform.eulerAngles.y, 3);
+		Run(4.5f);
+		Assert.Equal(98f, enemy.deathCount);
 	}
 
-	[Fact]
-	public void VehicleTroopDismountsWalksToItsStandingPointAndShootsEveryOneAndAHalfSeconds()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void VehicleTroopDismountsWalksToItsStandingPointAndShootsEveryOneAndAHalfSeconds(bool killedBeforeItsFirstShot)
 	{
 		GameObject vehicle = Place("Vehicle", "vehicle", 78f, 0.5f, 112f);
 		enemy4 trooper = Enemy<enemy4>("soldier13", "soldier", 78f, 0.21f, 113.73f);
@@ -153,6 +157,13 @@ public class JobTests : SceneTest
 		Run(3f);
 		Assert.Equal(72.45f, trooper.transform.position.x);
 		Assert.False(trooper.GetComponent<Animator>().GetBool("isWalk"));
+		if (killedBeforeItsFirstShot)
+		{
+			trooper.GetComponent<Animator>().SetBool("isDeath", true);
+			Run(2.5f);
+			Assert.Equal(100f, enemy.deathCount);
+			return;
+		}
 
 		for (int frame = 0; frame < 200 && enemy.deathCount == 100f; frame++)
 		{
