@@ -25,7 +25,7 @@ public class enemy : MonoBehaviour {
 	private Transform cameraHolder;
 	int i_rotate;
 	private float movementSpeed = 5.0f;
-	private bool is_firsr_fire; 
+	private bool is_first_fire; 
 	private Text health;
 	private Scrollbar healthBar;
 	private Image blood;
@@ -69,12 +69,12 @@ public class enemy : MonoBehaviour {
 				// allows one volley at a time until isShoot1 clears it.
 				if (is_rotate == false && shoot.killEnemy >= 1) {
 					is_rotate = true;
-					if (is_firsr_fire == false) {
-						is_firsr_fire = true;
+					if (is_first_fire == false) {
+						is_first_fire = true;
 						// The first shot waits 2 s. Later shots fire as soon as is_rotate is
 						// cleared.
 						Invoke ("enemy_fire", 2f);
-					} else if (is_firsr_fire == true && PlayerPrefs.GetInt("ENEMYLEFT")!=0) {
+					} else if (is_first_fire == true && PlayerPrefs.GetInt("ENEMYLEFT")!=0) {
 						enemy_fire ();
 					}
 				}

@@ -28,7 +28,7 @@ public class enemy2 : MonoBehaviour
     int i_rotate;
     bool is_rotate;
     Text health;
-    bool is_firsr_fire;
+    bool is_first_fire;
     Scrollbar healthBar;
     Image blood;
     float alpha_value;
@@ -83,15 +83,15 @@ public class enemy2 : MonoBehaviour
                     if (shoot.killEnemy >= 1)
                     {
                         is_rotate = true;
-                        if (!is_firsr_fire)
+                        if (!is_first_fire)
                         {
-                            is_firsr_fire = true;
+                            is_first_fire = true;
                             // The first shot is delayed two seconds and later shots fire as soon
-                            // as the lock clears. Without is_firsr_fire every cycle would wait the
+                            // as the lock clears. Without is_first_fire every cycle would wait the
                             // extra two seconds.
                             Invoke("enemy_fire", 2.0f);
                         }
-                        else if (is_firsr_fire)
+                        else if (is_first_fire)
                         {
                             if (PlayerPrefs.GetInt("ENEMYLEFT") != 0)
                             {

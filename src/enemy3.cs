@@ -23,7 +23,7 @@ public class enemy3 : MonoBehaviour {
 	Text health;
 	public float rotationSpeed = 0.5f;
 	private float currentRotation = 1;
-	bool is_firsr_fire=false;
+	bool is_first_fire=false;
 	Scrollbar healthBar;
 	Image blood;
 	float alpha_value;
@@ -129,10 +129,10 @@ public class enemy3 : MonoBehaviour {
 								is_rotate = true;
 								// The very first shot is delayed by 2 seconds through Invoke.
 								// Later cycles fire at once, but only while ENEMYLEFT is non-zero.
-								if (!is_firsr_fire) {
-									is_firsr_fire = true;
+								if (!is_first_fire) {
+									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
-								} else if (is_firsr_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
+								} else if (is_first_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
 									enemy_fire ();
 								}
 							}
@@ -166,10 +166,10 @@ public class enemy3 : MonoBehaviour {
 							
 							if (shoot.killEnemy >= 1) {
 								is_rotate = true;
-								if (!is_firsr_fire) {
-									is_firsr_fire = true;
+								if (!is_first_fire) {
+									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
-								} else if (is_firsr_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
+								} else if (is_first_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
 									enemy_fire ();
 								}
 							}
@@ -199,11 +199,11 @@ public class enemy3 : MonoBehaviour {
 						if (!is_rotate) {
 							if (shoot.killEnemy >= 1) {
 								is_rotate = true;
-								if (!is_firsr_fire) {
-									is_firsr_fire = true;
+								if (!is_first_fire) {
+									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
 
-								} else if (is_firsr_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
+								} else if (is_first_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
 									enemy_fire ();
 								}
 							}
@@ -234,10 +234,10 @@ public class enemy3 : MonoBehaviour {
 						if (!is_rotate) {
 							if (shoot.killEnemy >= 1) {
 								is_rotate = true;
-								if (!is_firsr_fire) {
-									is_firsr_fire = true;
+								if (!is_first_fire) {
+									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
-								} else if (is_firsr_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
+								} else if (is_first_fire && PlayerPrefs.GetInt ("ENEMYLEFT") != 0) {
 									enemy_fire ();
 								}
 							}

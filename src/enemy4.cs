@@ -27,7 +27,7 @@ public class enemy4 : MonoBehaviour
     private int i_rotate;
     private bool is_rotate;
     private Text health;
-    private bool is_firsr_fire;
+    private bool is_first_fire;
     private Scrollbar healthBar;
    
     private Image blood;
@@ -416,12 +416,12 @@ public class enemy4 : MonoBehaviour
                     if (!is_fire && shoot.killEnemy >= 1)
                     {
                         is_fire = true;
-                        if (!is_firsr_fire)
+                        if (!is_first_fire)
                         {
-                            is_firsr_fire = true;
+                            is_first_fire = true;
                             Invoke("enemy_fire", 2);
                         }
-                        else if (is_firsr_fire && PlayerPrefs.GetInt("ENEMYLEFT") != 0)
+                        else if (is_first_fire && PlayerPrefs.GetInt("ENEMYLEFT") != 0)
                         {
                             enemy_fire();
                         }
