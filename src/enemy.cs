@@ -21,7 +21,7 @@ public class enemy : MonoBehaviour {
 	public static float deathCount = 100f;
 	public float delayTime;
 	private Transform myTransform;
-	private bool is_rotate;
+	private bool is_fire;
 	private Transform cameraHolder;
 	int i_rotate;
 	private float movementSpeed = 5.0f;
@@ -65,13 +65,13 @@ public class enemy : MonoBehaviour {
 				Quaternion lookRot = Quaternion.LookRotation (thePlayer);
 
 				transform.rotation = Quaternion.Slerp (transform.rotation, lookRot, rotationSpeed * Time.deltaTime);
-				// Enemies only start firing once the player has at least one kill. is_rotate
+				// Enemies only start firing once the player has at least one kill. is_fire
 				// allows one volley at a time until isShoot1 clears it.
-				if (is_rotate == false && shoot.killEnemy >= 1) {
-					is_rotate = true;
+				if (is_fire == false && shoot.killEnemy >= 1) {
+					is_fire = true;
 					if (is_first_fire == false) {
 						is_first_fire = true;
-						// The first shot waits 2 s. Later shots fire as soon as is_rotate is
+						// The first shot waits 2 s. Later shots fire as soon as is_fire is
 						// cleared.
 						Invoke ("enemy_fire", 2f);
 					} else if (is_first_fire == true && PlayerPrefs.GetInt("ENEMYLEFT")!=0) {
@@ -88,7 +88,7 @@ public class enemy : MonoBehaviour {
 	}
 
 	void isShoot1(){
-		is_rotate = false;
+		is_fire = false;
 	}
 
 	void isShoot2(){

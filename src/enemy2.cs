@@ -26,7 +26,7 @@ public class enemy2 : MonoBehaviour
     Transform myTransform;
     Transform cameraHolder;
     int i_rotate;
-    bool is_rotate;
+    bool is_fire;
     Text health;
     bool is_first_fire;
     Scrollbar healthBar;
@@ -75,14 +75,14 @@ public class enemy2 : MonoBehaviour
                 //rotate us over time according to speed until we are in the required rotation
                 transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, rotationSpeed * Time.deltaTime);
 
-                // is_rotate acts as a fire lock. It is set here and cleared by isShoot1 four
+                // is_fire acts as a fire lock. It is set here and cleared by isShoot1 four
                 // seconds after each shot, so there is roughly one shot per four seconds.
-                if (!is_rotate)
+                if (!is_fire)
                 {
                     // The gunman stays idle until the player has killed at least one enemy.
                     if (shoot.killEnemy >= 1)
                     {
-                        is_rotate = true;
+                        is_fire = true;
                         if (!is_first_fire)
                         {
                             is_first_fire = true;
@@ -113,7 +113,7 @@ public class enemy2 : MonoBehaviour
 
     void isShoot1()
     {
-        is_rotate = false;
+        is_fire = false;
     }
 
     void isShoot2()

@@ -17,7 +17,7 @@ public class enemy3 : MonoBehaviour {
 	Transform myTransform,cameraHolder;
 	bool is_enemy_move=true;
 	int i_rotate;
-	bool is_rotate;
+	bool is_fire;
 	bool is_shoot_by_enemy=true;
 	float movementSpeed=5f;
 	Text health;
@@ -37,7 +37,7 @@ public class enemy3 : MonoBehaviour {
 		// behind.
 		Time.timeScale = 1;
 		shoot.is_pause=false;
-		this.is_rotate=false;
+		this.is_fire=false;
 		healthBar = GameObject.FindWithTag ("healthBar").GetComponent<Scrollbar> ();
 		transform = GetComponent<Transform> ();
 		anim = GetComponent <Animator>();
@@ -121,12 +121,12 @@ public class enemy3 : MonoBehaviour {
 							transform.eulerAngles = new Vector3 (0f, transform.eulerAngles.y, transform.eulerAngles.z);
 						}
 
-						// is_rotate acts as a fire lock. It is set here and cleared only by
+						// is_fire acts as a fire lock. It is set here and cleared only by
 						// isShoot1, four seconds after enemy_fire, so at most one shot cycle runs
 						// per four seconds.
-						if (!is_rotate) {
+						if (!is_fire) {
 							if (shoot.killEnemy >= 1) {
-								is_rotate = true;
+								is_fire = true;
 								// The very first shot is delayed by 2 seconds through Invoke.
 								// Later cycles fire at once, but only while ENEMYLEFT is non-zero.
 								if (!is_first_fire) {
@@ -162,10 +162,10 @@ public class enemy3 : MonoBehaviour {
 							transform.eulerAngles = new Vector3 (0f, transform.eulerAngles.y, transform.eulerAngles.z);
 						}
 
-						if (!is_rotate) {
+						if (!is_fire) {
 							
 							if (shoot.killEnemy >= 1) {
-								is_rotate = true;
+								is_fire = true;
 								if (!is_first_fire) {
 									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
@@ -196,9 +196,9 @@ public class enemy3 : MonoBehaviour {
 						} else if (anim.GetBool ("isDeath")) {
 							transform.eulerAngles = new Vector3 (0f, transform.eulerAngles.y, transform.eulerAngles.z);
 						}
-						if (!is_rotate) {
+						if (!is_fire) {
 							if (shoot.killEnemy >= 1) {
-								is_rotate = true;
+								is_fire = true;
 								if (!is_first_fire) {
 									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
@@ -231,9 +231,9 @@ public class enemy3 : MonoBehaviour {
 							transform.eulerAngles = new Vector3 (0f, transform.eulerAngles.y, transform.eulerAngles.z);
 						}
 
-						if (!is_rotate) {
+						if (!is_fire) {
 							if (shoot.killEnemy >= 1) {
-								is_rotate = true;
+								is_fire = true;
 								if (!is_first_fire) {
 									is_first_fire = true;
 									Invoke ("enemy_fire", 2f);
@@ -255,7 +255,7 @@ public class enemy3 : MonoBehaviour {
 	}
 	void isShoot1()
 	{
-		is_rotate = false;
+		is_fire = false;
 	}
 
 	void isShoot2()
