@@ -39,7 +39,7 @@ public class enemy4 : MonoBehaviour
 
     private bool is_landing;
     private bool is_movement;
-    private bool is_rigid1;
+    private bool is_stepped_down;
     private bool is_rotate_toward_fps;
 
     Vector3 point1, move_point;
@@ -47,7 +47,7 @@ public class enemy4 : MonoBehaviour
         // Unpauses on load, in case a previous scene left time stopped or the pause flag set.
         Time.timeScale = 1;
         shoot.is_pause = false;
-        is_rigid1 = false;
+        is_stepped_down = false;
         is_rotate = false;
         is_movement = false;
         healthBar = GameObject.FindWithTag("healthBar").GetComponent<Scrollbar>();
@@ -334,16 +334,16 @@ public class enemy4 : MonoBehaviour
                     {
                         // The x window 79.4 to 79.8 is wider than one 0.1 step, so at least one
                         // frame lands inside it on the way to x 80.24. There point1 drops to y 0.2
-                        // to bring the soldier down to the ground. The is_rigid1 flag makes this
-                        // happen once, and the enemy1 tag is set then.
+                        // to bring the soldier down to the ground. The is_stepped_down flag makes
+                        // this happen once, and the enemy1 tag is set then.
                         if (transform.position.x >= 79.4f)
                         {
                             if (transform.position.x <= 79.8f)
                             {
-                                if (!is_rigid1)
+                                if (!is_stepped_down)
                                 {
                                     point1 = new Vector3(80.24f, 0.2f, 113.43f);
-                                    is_rigid1 = true;
+                                    is_stepped_down = true;
 
                                     enemy_rotation.tag = "enemy1";
                                 }
@@ -360,11 +360,11 @@ public class enemy4 : MonoBehaviour
                         {
                             if (transform.position.x <= 77.35f)
                             {
-                                if (!is_rigid1)
+                                if (!is_stepped_down)
                                 {
                                     gameObject.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
                                     point1 = new Vector3(77.43f, 0f, 110.73f);
-                                    is_rigid1 = true;
+                                    is_stepped_down = true;
                                     enemy_rotation.tag = "enemy1";
                                     print(enemy_rotation.tag);
                                 }

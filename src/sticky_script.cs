@@ -12,7 +12,7 @@ public class sticky_script : MonoBehaviour
     public GameObject particle;
     public Transform explosionPrefab;
     private bool only_one;
-    private bool is_cond;
+    private bool is_first_death_set;
     private int totEnemy;
     private bool stop;
     // Use this for initialization
@@ -76,10 +76,10 @@ public class sticky_script : MonoBehaviour
     }
     void common()
     {
-        // is_cond means shoot.is_first_death is set only on this grenade's first kill.
-        if (!is_cond)
+        // shoot.is_first_death is set only on this grenade's first kill.
+        if (!is_first_death_set)
         {
-            is_cond = true;
+            is_first_death_set = true;
             shoot.is_first_death = true;
         }
         // The enemy count is stored in PlayerPrefs and rewritten on every kill; completion runs
