@@ -358,8 +358,8 @@ public class enemy3 : MonoBehaviour {
 				// deathCount is treated as a 0–100 scale. At 70 the bar size is 0.7 and the blood
 				// overlay alpha is 0.3, so the overlay grows stronger as health falls. This runs
 				// even when deathCount is already zero or below.
-				healthBar.size = ((float) enemy.deathCount / 100);
-				enemy.alpha_value = 1 - ((float) enemy.deathCount / 100);
+				healthBar.size = enemy.deathCount / 100;
+				enemy.alpha_value = 1 - (enemy.deathCount / 100);
 				enemy.c.a = enemy.alpha_value;
 				blood.color = enemy.c;
 	}

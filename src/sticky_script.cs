@@ -36,25 +36,24 @@ public class sticky_script : MonoBehaviour
         Invoke("fire2", explosiveDelay);
     }
     public void fire2() { 
-        Vector3 pos = transform.position;
         // Hits use half the radius field: 5 / 2 gives a 2.5-unit sphere.
-        Collider[] hitColliders = Physics.OverlapSphere(pos, radius/2);
-        Transform explosionObj = Instantiate(explosionPrefab, transform.position, transform.rotation) as Transform;
+        Collider[] hitColliders = Physics.OverlapSphere(transform.position, radius/2);
+        Instantiate(explosionPrefab, transform.position, transform.rotation);
         myCollider = transform.GetComponent<SphereCollider>();
         myCollider.radius = 120;
         audio.Play();
         foreach (Collider coll in hitColliders)
         {
-            if (coll.GetComponent<Collider>().tag == "parashoot"|| coll.GetComponent<Collider>().tag == "enemy1" 
-                || coll.GetComponent<Collider>().tag == "enemy2" || coll.GetComponent<Collider>().tag == "land1" || coll.GetComponent<Collider>().tag == "driver")
+            if (coll.tag == "parashoot"|| coll.tag == "enemy1" 
+                || coll.tag == "enemy2" || coll.tag == "land1" || coll.tag == "driver")
             {
-                coll.GetComponent<Collider>().gameObject.GetComponent<Animator>().SetBool("isDeath", true);
+                coll.gameObject.GetComponent<Animator>().SetBool("isDeath", true);
                 common();
-                Destroy(coll.GetComponent<Collider>().gameObject);
+                Destroy(coll.gameObject);
             }
-            else if (coll.GetComponent<Collider>().tag == "vehicle" )
+            else if (coll.tag == "vehicle" )
             {
-                print(coll.GetComponent<Collider>().gameObject.transform.childCount );
+                print(coll.gameObject.transform.childCount );
             }
             
         }
