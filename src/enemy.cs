@@ -61,8 +61,8 @@ public class enemy : MonoBehaviour {
 
 				// The Slerp fraction is rotationSpeed × deltaTime. At 0.5 and 60 fps, each frame
 				// closes about 0.8% of the remaining angle.
-				Vector3 thePlayer = (fps.transform.position - transform.position).normalized;
-				Quaternion lookRot = Quaternion.LookRotation (thePlayer);
+				Vector3 direction = (fps.transform.position - transform.position).normalized;
+				Quaternion lookRot = Quaternion.LookRotation (direction);
 
 				transform.rotation = Quaternion.Slerp (transform.rotation, lookRot, rotationSpeed * Time.deltaTime);
 				// Enemies only start firing once the player has at least one kill. is_fire
