@@ -342,7 +342,7 @@ public class enemy4 : MonoBehaviour
                             {
                                 if (!is_stepped_down)
                                 {
-                                    point1 = new Vector3(80.24f, 0.2f, 113.43f);
+                                    point1 = new Vector3(point1.x, 0.2f, point1.z);
                                     is_stepped_down = true;
 
                                     enemy_rotation.tag = "enemy1";
@@ -363,7 +363,7 @@ public class enemy4 : MonoBehaviour
                                 if (!is_stepped_down)
                                 {
                                     gameObject.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
-                                    point1 = new Vector3(77.43f, 0f, 110.73f);
+                                    point1 = new Vector3(point1.x, 0f, point1.z);
                                     is_stepped_down = true;
                                     enemy_rotation.tag = "enemy1";
                                     print(enemy_rotation.tag);
