@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of the scripts, each on the scene its script runs in.</summary>
-public class JobTests : SceneTest
+/// <summary>One test for each script, on the scene it runs in.</summary>
+public class ScriptTests : SceneTest
 {
 	[Fact]
 	public void ChangeGunsCyclesTheGunsAndSwapsShootForGrenadeOnGun4()
